@@ -8,7 +8,7 @@ using Newtonsoft.Json.Linq;
 
 namespace meltaVan {
 	public partial class meltaVan : Form {
-		public static RestSharp.Deserializers.JsonDeserializer deserial = new RestSharp.Deserializers.JsonDeserializer ();
+		public static RestSharp.Serialization.Json.JsonDeserializer deserial = new RestSharp.Serialization.Json.JsonDeserializer ();
 
 		public meltaVan () {
 			InitializeComponent ();
