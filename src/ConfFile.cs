@@ -20,9 +20,8 @@ namespace meltaVan
             public keyValue(string _key, string _value)
             {
                 key = _key;                
-                // Every double quote is removed, not only surrounding ones, so quotes inside a
-                // value are lost too.
-                value = _value.Replace("\"","");                
+                // Only the pair of double quotes around the value is removed.
+                value = _value.Length > 1 && _value.StartsWith("\"") && _value.EndsWith("\"") ? _value.Substring(1, _value.Length - 2) : _value;
             }
         }
 
@@ -55,9 +54,8 @@ namespace meltaVan
             {
                 try
                 {
-                    // Splitting on every '=' means a value that itself contains '=' is rejoined
-                    // without those signs, so "a=b=c" yields value "bc".
-                    string[] parts = line.Split('=');                    
+                    // Split at the first '=' only, so a value may itself contain '='.
+                    string[] parts = line.Split(new char[] { '=' }, 2);                    
                     string key= parts[0].TrimStart(' ').TrimEnd(' ');
                     string value="";
                     for(int i=1;i<parts.Length;i++)
