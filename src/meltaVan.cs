@@ -12,6 +12,8 @@ namespace meltaVan {
 
 		public meltaVan () {
 			InitializeComponent ();
+			// the tray icon must go before the program ends, else under Mono its finalizer hangs or crashes the exit
+			Application.ApplicationExit += ( sender, e ) => notifyIcon.Dispose ();
 		}
 
 		private void meltaVan_Load (object sender, EventArgs e) {
