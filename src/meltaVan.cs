@@ -114,6 +114,7 @@ namespace meltaVan {
 			if ( response.StatusCode.ToString () == "Unauthorized" ) {
 				Console.WriteLine ( "token expiré, login nécessaire" );
 				Program.teltevoLogin ();
+				request.AddOrUpdateHeader ( "Authorization", Program.token );
 				response = Program.client.Execute ( request );
 				Console.WriteLine ( response.StatusCode );
 				Console.WriteLine ( response.Content );
@@ -154,6 +155,7 @@ namespace meltaVan {
 			if ( response.StatusCode.ToString () == "Unauthorized" ) {
 				Console.WriteLine ( "token expiré, login nécessaire" );
 				Program.teltevoLogin ();
+				request.AddOrUpdateHeader ( "Authorization", Program.token );
 				response = Program.client.Execute ( request );
 				Console.WriteLine ( response.StatusCode );
 				Console.WriteLine ( response.Content );
