@@ -39,7 +39,7 @@ namespace meltaVan.Tests {
 			server.Stop ();
 		}
 
-		internal static void invoke ( object target, string method ) {
+		private static void invoke ( object target, string method ) {
 			target.GetType ().GetMethod ( method, BindingFlags.Instance | BindingFlags.NonPublic ).Invoke ( target, new object[] { null, EventArgs.Empty } );
 		}
 
