@@ -139,7 +139,11 @@ namespace meltaVan {
 			request.AddHeader ( "Authorization", token );
 			IRestResponse response = client.Execute ( request );
 			Console.WriteLine ( response.StatusCode );
-			screens = JArray.Parse ( response.Content );
+			try {
+				screens = JArray.Parse ( response.Content );
+			} catch ( JsonReaderException ex ) {
+				Console.WriteLine ( "error: screens list unreadable: " + ex.Message );
+			}
 		}
 
 		public static bool teltevoLogin () {
@@ -158,7 +162,7 @@ namespace meltaVan {
 					string content = response.Content;
 					Console.WriteLine ( response.StatusDescription );
 					Login tokenJSon = JsonConvert.DeserializeObject<Login> ( content );
-					if ( tokenJSon.token != "" ) {
+					if ( !String.IsNullOrEmpty ( tokenJSon.token ) ) {
 						token = "Bearer " + tokenJSon.token;
 						Console.WriteLine ( "Login succeed!" );
 						return true;

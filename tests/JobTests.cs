@@ -46,6 +46,10 @@ namespace meltaVan.Tests {
 		[Fact]
 		public void LoginThenGetScreensFillsScreens () {
 			Program.screens = null;
+			// refused with an empty body: the start goes on without a list
+			Program.token = "Bearer expired";
+			Program.getScreens ();
+			Assert.Null ( Program.screens );
 			Assert.True ( Program.teltevoLogin () );
 			Program.getScreens ();
 			Assert.Equal ( new[] { "Accueil", "Salle de réunion" }, Program.screens.Select ( s => (string) s["name"] ) );
