@@ -19,13 +19,13 @@ namespace meltaVan {
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator ();
 			this.lblVersion = new System.Windows.Forms.ToolStripMenuItem ();
 			this.logo = new System.Windows.Forms.PictureBox ();
-			this.valraToBackground = new System.Windows.Forms.PictureBox ();
+			this.valratoBackground = new System.Windows.Forms.PictureBox ();
 			this.cbScreens = new System.Windows.Forms.ComboBox ();
 			this.btnPlaylist = new System.Windows.Forms.Button ();
 			this.btnHDMI = new System.Windows.Forms.Button ();
 			this.contextMenu.SuspendLayout ();
 			( (System.ComponentModel.ISupportInitialize) ( this.logo ) ).BeginInit ();
-			( (System.ComponentModel.ISupportInitialize) ( this.valraToBackground ) ).BeginInit ();
+			( (System.ComponentModel.ISupportInitialize) ( this.valratoBackground ) ).BeginInit ();
 			this.SuspendLayout ();
 			// 
 			// notifyIcon
@@ -87,15 +87,15 @@ namespace meltaVan {
 			this.logo.TabIndex = 2;
 			this.logo.TabStop = false;
 			// 
-			// valraToBackground
+			// valratoBackground
 			// 
-			this.valraToBackground.BackColor = System.Drawing.Color.White;
-			this.valraToBackground.Location = new System.Drawing.Point ( 0, 0 );
-			this.valraToBackground.Name = "valraToBackground";
-			this.valraToBackground.Size = new System.Drawing.Size ( 588, 53 );
-			this.valraToBackground.TabIndex = 3;
-			this.valraToBackground.TabStop = false;
-			this.valraToBackground.Visible = false;
+			this.valratoBackground.BackColor = System.Drawing.Color.White;
+			this.valratoBackground.Location = new System.Drawing.Point ( 0, 0 );
+			this.valratoBackground.Name = "valratoBackground";
+			this.valratoBackground.Size = new System.Drawing.Size ( 588, 53 );
+			this.valratoBackground.TabIndex = 3;
+			this.valratoBackground.TabStop = false;
+			this.valratoBackground.Visible = false;
 			// 
 			// cbScreens
 			// 
@@ -141,7 +141,7 @@ namespace meltaVan {
 			this.Controls.Add ( this.btnPlaylist );
 			this.Controls.Add ( this.cbScreens );
 			this.Controls.Add ( this.logo );
-			this.Controls.Add ( this.valraToBackground );
+			this.Controls.Add ( this.valratoBackground );
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
 			this.Icon = ( (System.Drawing.Icon) ( resources.GetObject ( "$this.Icon" ) ) );
 			this.MaximizeBox = false;
@@ -154,13 +154,13 @@ namespace meltaVan {
 			this.Load += new System.EventHandler ( this.meltaVan_Load );
 			this.contextMenu.ResumeLayout ( false );
 			( (System.ComponentModel.ISupportInitialize) ( this.logo ) ).EndInit ();
-			( (System.ComponentModel.ISupportInitialize) ( this.valraToBackground ) ).EndInit ();
+			( (System.ComponentModel.ISupportInitialize) ( this.valratoBackground ) ).EndInit ();
 			this.ResumeLayout ( false );
 		}
 
 		private System.Windows.Forms.PictureBox logo;
 		private System.Windows.Forms.NotifyIcon notifyIcon;
-		private System.Windows.Forms.PictureBox valraToBackground;
+		private System.Windows.Forms.PictureBox valratoBackground;
 		private System.Windows.Forms.ContextMenuStrip contextMenu;
 		private System.Windows.Forms.ToolStripMenuItem btnMenuReconfigure;
 		private System.Windows.Forms.ToolStripMenuItem btnMenuQuit;

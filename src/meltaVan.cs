@@ -43,7 +43,7 @@ namespace meltaVan {
 
 			if ( Program.theme == "valrato" ) {
 				this.Text = notifyIcon.Text = "Pilotage écran de partage";
-				valraToBackground.Visible = true;
+				valratoBackground.Visible = true;
 				logo.Image = global::meltaVan.Properties.Resources.valrato_mini_icon;
 			}
 			setWindowLocation ();
