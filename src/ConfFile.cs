@@ -80,7 +80,7 @@ namespace meltaVan
             {
                 // With duplicate keys the first line in the file wins; a missing key makes First
                 // throw, which is caught and turned into an empty string.
-                return keysAndValues.Where(kv => kv.key == _key).Select(kv => kv.value).First().ToString();
+                return keysAndValues.Where(kv => kv.key == _key).Select(kv => kv.value).First();
             }
             catch (Exception e)
             {

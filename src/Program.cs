@@ -113,14 +113,12 @@ namespace meltaVan {
 
 				if ( proxyWindowsAuth ) {
 					Console.WriteLine ( "Proxy : Windows system default authentication" );
-					string px = proxyAddress + ":" + proxyPort;
-					client.Proxy = new WebProxy ( px, true, null, CredentialCache.DefaultCredentials );
+					client.Proxy = new WebProxy ( proxyAddress + ":" + proxyPort, true, null, CredentialCache.DefaultCredentials );
 				} else {
 					if ( proxyUsername != "" && proxyPassword != "" ) {
 						Console.WriteLine ( "Proxy authentification is required" );
-						string px = proxyAddress + ":" + proxyPort;
 						ICredentials proxyCredentials = new NetworkCredential ( proxyUsername, proxyPassword );
-						client.Proxy = new WebProxy ( px, true, null, proxyCredentials );
+						client.Proxy = new WebProxy ( proxyAddress + ":" + proxyPort, true, null, proxyCredentials );
 					} else {
 						Console.WriteLine ( "Proxy authentication is NOT needed" );
 						client.Proxy = new WebProxy ( proxyAddress, proxyPort );
@@ -159,9 +157,8 @@ namespace meltaVan {
 				IRestResponse response = client.Execute ( request );
 
 				if ( response.StatusCode == HttpStatusCode.OK ) {
-					string content = response.Content;
 					Console.WriteLine ( response.StatusDescription );
-					Login tokenJSon = JsonConvert.DeserializeObject<Login> ( content );
+					Login tokenJSon = JsonConvert.DeserializeObject<Login> ( response.Content );
 					if ( !String.IsNullOrEmpty ( tokenJSon.token ) ) {
 						token = "Bearer " + tokenJSon.token;
 						Console.WriteLine ( "Login succeed!" );
