@@ -111,20 +111,20 @@ namespace meltaVan {
 			IRestResponse response = Program.client.Execute ( request );
 			Console.WriteLine ( response.StatusCode );
 			Console.WriteLine ( response.Content );
-			if ( response.StatusCode.ToString () == "Unauthorized" ) {
+			if ( response.StatusCode == HttpStatusCode.Unauthorized ) {
 				Console.WriteLine ( "token expiré, login nécessaire" );
 				Program.teltevoLogin ();
 				request.AddOrUpdateHeader ( "Authorization", Program.token );
 				response = Program.client.Execute ( request );
 				Console.WriteLine ( response.StatusCode );
 				Console.WriteLine ( response.Content );
-				if ( response.StatusCode.ToString () == "Unauthorized" ) {
+				if ( response.StatusCode == HttpStatusCode.Unauthorized ) {
 					Console.WriteLine ( response.StatusCode );
 					Console.WriteLine ( response.Content );
 					MessageBox.Show ( "Il semblerait que votre nom d'utilisateur ou mot de passe de pilotage teltevo ne soit pas/plus valide. Veuillez prendre contact avec notre support (support@signage.example - 01 23 45 67 89).", "Accès refusé", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 					return;
 				}
-			} else if ( response.StatusCode.ToString () == "0" ) {
+			} else if ( response.StatusCode == 0 ) {
 				Console.WriteLine ( response.StatusCode );
 				Console.WriteLine ( response.Content );
 				MessageBox.Show ( "Il semblerait qu'il y ait un problème de connexion. Veuillez vérifier que la connexion internet est fonctionnelle et réessayer. Nous vous invitons à prendre tout d'abord contact avec votre support informatique et réseau et, si besoin, notre support (support@signage.example - 01 23 45 67 89).", "Pilotage de l'écran impossible", MessageBoxButtons.OK, MessageBoxIcon.Warning );
@@ -152,20 +152,20 @@ namespace meltaVan {
 			IRestResponse response = Program.client.Execute ( request );
 			Console.WriteLine ( response.StatusCode );
 			Console.WriteLine ( response.Content );
-			if ( response.StatusCode.ToString () == "Unauthorized" ) {
+			if ( response.StatusCode == HttpStatusCode.Unauthorized ) {
 				Console.WriteLine ( "token expiré, login nécessaire" );
 				Program.teltevoLogin ();
 				request.AddOrUpdateHeader ( "Authorization", Program.token );
 				response = Program.client.Execute ( request );
 				Console.WriteLine ( response.StatusCode );
 				Console.WriteLine ( response.Content );
-				if ( response.StatusCode.ToString () == "Unauthorized" ) {
+				if ( response.StatusCode == HttpStatusCode.Unauthorized ) {
 					Console.WriteLine ( response.StatusCode );
 					Console.WriteLine ( response.Content );
 					MessageBox.Show ( "Il semblerait que votre nom d'utilisateur ou mot de passe de pilotage teltevo ne soit pas/plus valide. Veuillez prendre contact avec notre support (support@signage.example - 01 23 45 67 89).", "Accès refusé", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 					return;
 				}
-			} else if ( response.StatusCode.ToString () == "0" ) {
+			} else if ( response.StatusCode == 0 ) {
 				Console.WriteLine ( response.StatusCode );
 				Console.WriteLine ( response.Content );
 				MessageBox.Show ( "Il semblerait qu'il y ait un problème de connexion. Veuillez vérifier que la connexion internet est fonctionnelle et réessayer. Nous vous invitons à prendre tout d'abord contact avec votre support informatique et réseau et, si besoin, notre support (support@signage.example - 01 23 45 67 89).", "Pilotage de l'écran impossible", MessageBoxButtons.OK, MessageBoxIcon.Warning );
